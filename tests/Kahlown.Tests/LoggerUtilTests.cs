@@ -23,7 +23,11 @@ namespace Kahlown.Tests
                 Assert.False(util.isEmail(bad), bad);
         }
 
-        /// <summary>Answers one request with the status and returns the fields it was sent.</summary>
+        /// <summary>
+        /// Answers one request with the status and returns the fields it was sent. Parsed by hand:
+        /// under Mono, System.Web's HttpUtility swaps the configuration system, and AppSettings then
+        /// loses LicenseServerUrl.
+        /// </summary>
         private static async Task<NameValueCollection> AnswerOnce(HttpListener listener, string status)
         {
             HttpListenerContext context = await listener.GetContextAsync();
